@@ -808,6 +808,7 @@ namespace Interlight {
                     browsers[index].LoadingFrameComplete += new FrameEventHandler(Awesomium_Windows_Forms_WebControl_LoadingFrameComplete);
                     browsers[index].LoadingFrame += new LoadingFrameEventHandler(Awesomium_Windows_Forms_WebControl_LoadingFrame);
                     browsers[index].WindowClose += new WindowCloseEventHandler(Awesomium_Windows_Forms_WebControl_WindowClose);
+                    browsers[index].ShowCreatedWebView += new ShowCreatedWebViewEventHandler(httpView_ShowCreatedWebView);
         }
 
 
