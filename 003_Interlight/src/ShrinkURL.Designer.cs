@@ -53,7 +53,7 @@ namespace Interlight {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "ShrinkURL";
             this.Text = "Interlight - Shrink URL";
-            this.Shown += new System.EventHandler(this.ShrinkURL_Shown);
+            this.Load += new System.EventHandler(this.ShrinkURL_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

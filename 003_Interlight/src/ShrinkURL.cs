@@ -15,7 +15,7 @@ namespace Interlight {
         /// Asks the URL-shortening service (Bitly's v3 "shorten" call, at the shortenerApi setting)
         /// for a short link, and shows it selected, or why there is none.
         /// </summary>
-        private async void ShrinkURL_Shown(object sender, EventArgs e) {
+        private async void ShrinkURL_Load(object sender, EventArgs e) {
             try {
                 using (WebClient client = new WebClient()) {
                     JObject answer = JObject.Parse(await client.DownloadStringTaskAsync(Properties.Settings.Default.shortenerApi + Uri.EscapeDataString(currentUrl)));

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Awesomium.Core;
@@ -227,60 +228,77 @@ namespace Awesomium.Windows.Forms {
                 file = Path.Combine(outputDirectory, "Interlight_" + ++number + ".pdf");
             } while (File.Exists(file));
             File.WriteAllText(file, markup);
-            RaisePrintComplete(file);
+            Later(SynchronizationContext.Current, () => PrintComplete?.Invoke(this, new PrintCompleteEventArgs(new[] { file })));
         }
 
-        private async void RaisePrintComplete(string file) {
-            await Task.Yield();
-            PrintComplete?.Invoke(this, new PrintCompleteEventArgs(new[] { file }));
+        /// <summary>
+        /// Runs on the UI thread once the current handler has returned, with the UI thread's
+        /// synchronization context, which Mono leaves out of a posted call.
+        /// </summary>
+        private static void Later(SynchronizationContext ui, Action raise) {
+            ui.Post(state => {
+                SynchronizationContext.SetSynchronizationContext(ui);
+                raise();
+            }, null);
         }
 
-        private async void Load(Uri address) {
+        private void Load(Uri address) {
             Stop();
             int number = loadNumber;
             source = address;
-            await Task.Yield();
-            LoadingFrame?.Invoke(this, new LoadingFrameEventArgs(address));
-            try {
-                request = WebRequest.Create(address);
-                using (WebResponse response = await request.GetResponseAsync()) {
-                    // File addresses are pages; an http answer is one when its type says so.
-                    string type = response is HttpWebResponse ? response.ContentType : "text/html";
-                    if (!type.StartsWith("text/html") && !type.StartsWith("text/plain")) {
-                        if (number == loadNumber) {
-                            WebCore.OnDownload(this, new DownloadEventArgs(response.ResponseUri));
+            SynchronizationContext ui = SynchronizationContext.Current;
+            Later(ui, () => LoadingFrame?.Invoke(this, new LoadingFrameEventArgs(address)));
+            Task.Run(() => {
+                // File addresses are pages; an http answer is one when its type says so.
+                string type = "text/html", page = "";
+                Uri loaded = address;
+                Exception error = null;
+                try {
+                    request = WebRequest.Create(address);
+                    using (WebResponse response = request.GetResponse()) {
+                        loaded = response.ResponseUri;
+                        if (response is HttpWebResponse) {
+                            type = response.ContentType;
                         }
+                        if (type.StartsWith("text/html") || type.StartsWith("text/plain")) {
+                            using (StreamReader reader = new StreamReader(response.GetResponseStream())) {
+                                page = reader.ReadToEnd();
+                            }
+                        }
+                    }
+                }
+                catch (Exception ex) {
+                    error = ex;
+                }
+                Later(ui, () => {
+                    if (number != loadNumber) {
                         return;
                     }
-                    using (StreamReader reader = new StreamReader(response.GetResponseStream())) {
-                        string page = await reader.ReadToEndAsync();
-                        if (number != loadNumber) {
-                            return;
+                    if (error != null) {
+                        // The page shows why the load failed.
+                        markup = "";
+                        Title = "";
+                        view.Text = error.Message;
+                        WebExceptionStatus status = error is WebException ? ((WebException)error).Status : WebExceptionStatus.UnknownError;
+                        if (status == WebExceptionStatus.TrustFailure || status == WebExceptionStatus.SecureChannelFailure) {
+                            CertificateError?.Invoke(this, new CertificateErrorEventArgs(address));
                         }
+                        LoadingFrameFailed?.Invoke(this, new LoadingFrameFailedEventArgs(address));
+                    }
+                    else if (!type.StartsWith("text/html") && !type.StartsWith("text/plain")) {
+                        WebCore.OnDownload(this, new DownloadEventArgs(loaded));
+                    }
+                    else {
                         markup = page;
-                        source = response.ResponseUri;
+                        source = loaded;
+                        Title = WebUtility.HtmlDecode(Regex.Match(markup, "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline).Groups[1].Value).Trim();
+                        view.Text = markup;
+                        AddressChanged?.Invoke(this, new UrlEventArgs(source));
+                        TitleChanged?.Invoke(this, new TitleChangedEventArgs(Title));
+                        LoadingFrameComplete?.Invoke(this, new FrameEventArgs(source));
                     }
-                }
-            }
-            catch (Exception ex) {
-                // The page shows why the load failed.
-                if (number == loadNumber) {
-                    markup = "";
-                    Title = "";
-                    view.Text = ex.Message;
-                    WebExceptionStatus status = ex is WebException ? ((WebException)ex).Status : WebExceptionStatus.UnknownError;
-                    if (status == WebExceptionStatus.TrustFailure || status == WebExceptionStatus.SecureChannelFailure) {
-                        CertificateError?.Invoke(this, new CertificateErrorEventArgs(address));
-                    }
-                    LoadingFrameFailed?.Invoke(this, new LoadingFrameFailedEventArgs(address));
-                }
-                return;
-            }
-            Title = WebUtility.HtmlDecode(Regex.Match(markup, "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline).Groups[1].Value).Trim();
-            view.Text = markup;
-            AddressChanged?.Invoke(this, new UrlEventArgs(source));
-            TitleChanged?.Invoke(this, new TitleChangedEventArgs(Title));
-            LoadingFrameComplete?.Invoke(this, new FrameEventArgs(source));
+                });
+            });
         }
 
         protected override void Dispose(bool disposing) {

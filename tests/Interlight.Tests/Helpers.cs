@@ -27,12 +27,12 @@ namespace Interlight.Tests {
         static Server() {
             listener.Start();
             WebRequest.DefaultWebProxy = new WebProxy(Root, true);
-            Task.Run(() => {
+            new Thread(() => {
                 while (true) {
                     TcpClient client = listener.AcceptTcpClient();
                     Task.Run(() => Serve(client));
                 }
-            });
+            }) { IsBackground = true }.Start();
         }
 
         public static string Root {
@@ -122,6 +122,8 @@ namespace Interlight.Tests {
             T result = default(T);
             Exception error = null;
             context.Send(_ => {
+                // As in the program's own handlers; an invoked call runs without it under Mono.
+                SynchronizationContext.SetSynchronizationContext(context);
                 try { result = action(); }
                 catch (Exception e) { error = e; }
             }, null);
@@ -137,7 +139,10 @@ namespace Interlight.Tests {
         /// For what opens a modal dialog: it returns at once, and Send then works inside the dialog's loop.
         /// </summary>
         public void Post(Action action) {
-            context.Post(_ => action(), null);
+            context.Post(_ => {
+                SynchronizationContext.SetSynchronizationContext(context);
+                action();
+            }, null);
         }
 
         public T WaitFor<T>(Func<T> probe, int milliseconds = 15000) {
@@ -146,7 +151,10 @@ namespace Interlight.Tests {
                 lock (errors) if (errors.Count > 0) throw new Exception("Unhandled on the UI thread", errors[0]);
                 T value = Send(probe);
                 if (!EqualityComparer<T>.Default.Equals(value, default(T))) return value;
-                if (DateTime.Now > end) throw new TimeoutException("Waited in vain for " + probe.Method.Name);
+                if (DateTime.Now > end) {
+                    throw new TimeoutException("Waited in vain for " + probe.Method.Name + "; tabs: "
+                        + Send(() => string.Join(", ", Application.OpenForms.OfType<Form1>().Select(f => string.Join(" | ", f.Get<TabControl>("bTabs").TabPages.Cast<TabPage>().Select(p => p.Text)) + " at " + f.Browser().Source))));
+                }
                 Thread.Sleep(50);
             }
         }
@@ -162,8 +170,8 @@ namespace Interlight.Tests {
             return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true)));
         }
 
-        public Form MessageBox(string caption) {
-            return WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Text == caption));
+        public Form MessageBox(params string[] captions) {
+            return WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && captions.Contains(f.Text)));
         }
 
         public void Dispose() {
@@ -194,7 +202,7 @@ namespace Interlight.Tests {
             return form.Get<Awesomium.Windows.Forms.WebControl[]>("browsers")[form.Get<TabControl>("bTabs").SelectedIndex];
         }
 
-        public static void Enter(this Form1 form, string text) {
+        public static void Type(this Form1 form, string text) {
             form.Get<ComboBox>("url").Text = text;
             form.Call("url_KeyDown", form, new KeyEventArgs(Keys.Return));
         }
