@@ -99,9 +99,9 @@ namespace Awesomium.Core {
     /// A page's drop-down list: its items, where it stands, and the item chosen.
     /// </summary>
     public class WebPopupMenuInfo {
-        public List<WebMenuItem> Items = new List<WebMenuItem>();
-        public uint Count { get { return (uint)Items.Count; } }
-        public WebMenuItem this[uint index] { get { return Items[(int)index]; } }
+        private readonly List<WebMenuItem> items = new List<WebMenuItem>();
+        public uint Count { get { return (uint)items.Count; } }
+        public WebMenuItem this[uint index] { get { return items[(int)index]; } }
         public Rectangle Bounds { get; set; }
         public int ItemHeight { get; set; }
         public int SelectedItem { get; set; }

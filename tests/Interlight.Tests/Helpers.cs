@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -102,8 +103,10 @@ namespace Interlight.Tests {
         public Ui() {
             if (context == null) Start();
             Server.Page("/home.html", "<html><head><title>Home</title></head><body>home</body></html>");
-            Settings.Default.Reset();
-            // Reset leaves the collections as they were under Mono.
+            // Each test starts as the first start does, with no saved settings.
+            File.Delete(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath);
+            Settings.Default.Reload();
+            // Mono hands out the same default collection after a reload, with what was added to it.
             Settings.Default.history.Clear();
             Settings.Default.favorites.Clear();
             Settings.Default.homeUrl = Home;

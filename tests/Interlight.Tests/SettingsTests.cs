@@ -79,6 +79,10 @@ namespace Interlight.Tests {
                 Settings.Default.Reload();
                 Assert.Equal("http://site.test/new-home.html", Settings.Default.homeUrl);
                 Assert.Equal("amazon", Settings.Default.searchEngine);
+                // What a new start reads: the history that Form1 added to in place, and the defaults.
+                Settings next = new Settings();
+                Assert.Equal(new[] { Ui.Home }, next.history.Cast<string>());
+                Assert.Equal("NONE", next.popup);
 
                 ui.Send(() => form.Press("homeToolStripMenuItem"));
                 ui.WaitFor(() => form.Tab() == "New home");
