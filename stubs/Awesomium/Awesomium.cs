@@ -249,18 +249,18 @@ namespace Awesomium.Windows.Forms {
             SynchronizationContext ui = SynchronizationContext.Current;
             Later(ui, () => LoadingFrame?.Invoke(this, new LoadingFrameEventArgs(address)));
             Task.Run(() => {
-                // File addresses are pages; an http answer is one when its type says so.
-                string type = "text/html", page = "";
+                string page = "";
+                bool isPage = true;
                 Uri loaded = address;
                 Exception error = null;
                 try {
                     request = WebRequest.Create(address);
                     using (WebResponse response = request.GetResponse()) {
                         loaded = response.ResponseUri;
-                        if (response is HttpWebResponse) {
-                            type = response.ContentType;
-                        }
-                        if (type.StartsWith("text/html") || type.StartsWith("text/plain")) {
+                        // File addresses are pages; an http answer is one when its type says so.
+                        string type = response is HttpWebResponse ? response.ContentType : "text/html";
+                        isPage = type.StartsWith("text/html") || type.StartsWith("text/plain");
+                        if (isPage) {
                             using (StreamReader reader = new StreamReader(response.GetResponseStream())) {
                                 page = reader.ReadToEnd();
                             }
@@ -285,7 +285,7 @@ namespace Awesomium.Windows.Forms {
                         }
                         LoadingFrameFailed?.Invoke(this, new LoadingFrameFailedEventArgs(address));
                     }
-                    else if (!type.StartsWith("text/html") && !type.StartsWith("text/plain")) {
+                    else if (!isPage) {
                         WebCore.OnDownload(this, new DownloadEventArgs(loaded));
                     }
                     else {

@@ -167,12 +167,15 @@ namespace Interlight.Tests {
         }
 
         /// <summary>
-        /// Waits for a form of this type (a message box: its caption) and returns it.
+        /// Waits for an open form of this type and returns it.
         /// </summary>
         public T Window<T>(Func<T, bool> which = null) where T : Form {
             return WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(which ?? (f => true)));
         }
 
+        /// <summary>
+        /// Waits for a message box with one of these captions and returns it.
+        /// </summary>
         public Form MessageBox(params string[] captions) {
             return WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && captions.Contains(f.Text)));
         }
