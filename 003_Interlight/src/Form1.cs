@@ -104,25 +104,25 @@ namespace Interlight {
 
             switch (yourSearch) {
                 case "bing":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("http://www.bing.com/search?q=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("http://www.bing.com/search?q=" + Uri.EscapeDataString(url.Text));
                     break;
                 case "google":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("https://www.google.com/search?q=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("https://www.google.com/search?q=" + Uri.EscapeDataString(url.Text));
                     break;
                 case "yahoo":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("http://search.yahoo.com/search?p=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("http://search.yahoo.com/search?p=" + Uri.EscapeDataString(url.Text));
                     break;
                 case "wikipedia":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("http://en.wikipedia.org/w/index.php?search=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("http://en.wikipedia.org/w/index.php?search=" + Uri.EscapeDataString(url.Text));
                     break;
                 case "amazon":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("http://www.amazon.com/s/&field-keywords=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("http://www.amazon.com/s/&field-keywords=" + Uri.EscapeDataString(url.Text));
                     break;
                 case "baidu":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("http://www.baidu.com/s?wd=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("http://www.baidu.com/s?wd=" + Uri.EscapeDataString(url.Text));
                     break;
                 case "naver":
-                    browsers[bTabs.SelectedIndex].Source = new Uri("http://search.naver.com/search.naver?query=" + url.Text);
+                    browsers[bTabs.SelectedIndex].Source = new Uri("http://search.naver.com/search.naver?query=" + Uri.EscapeDataString(url.Text));
                     break;
             }
             return;
@@ -283,6 +283,9 @@ namespace Interlight {
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e) {
+            // A closed window no longer handles downloads.
+            WebCore.Download -= new DownloadEventHandler(WebCore_Download);
+
             // Only a normal window stores its size. A maximised window stores just the flag and
             // keeps the last normal size.
             if (WindowState == FormWindowState.Maximized) {
@@ -362,18 +365,23 @@ namespace Interlight {
             string[] myArray = { };
             // With no arguments, the new window loads the popup override or the home page.
             Form1 _Form1 = new Form1(myArray);
-            _Form1.Show();
+            // The new window has already closed itself when the user declined to close another instance.
+            if (!_Form1.IsDisposed) {
+                _Form1.Show();
+            }
         }
 
         /// <summary>
         /// An empty title falls back to the page address.
         /// </summary>
         private void Awesomium_Windows_Forms_WebControl_TitleChanged(object sender, TitleChangedEventArgs e) {
+            // The page's own tab is named, which need not be the selected one.
+            int index = Array.IndexOf(browsers, sender);
             if (e.Title != "") {
-                bTabs.TabPages[bTabs.SelectedIndex].Text = e.Title;
+                bTabs.TabPages[index].Text = e.Title;
             }
             else {
-                bTabs.TabPages[bTabs.SelectedIndex].Text = browsers[bTabs.SelectedIndex].Source.ToString();
+                bTabs.TabPages[index].Text = browsers[index].Source.ToString();
             }
         }
 
@@ -387,7 +395,9 @@ namespace Interlight {
             // instead of the home page.
             string[] myArray = { e.TargetURL.ToString() };
             Form1 _Form1 = new Form1(myArray);
-            _Form1.Show();
+            if (!_Form1.IsDisposed) {
+                _Form1.Show();
+            }
 
             if (browsers[bTabs.SelectedIndex].HasTitle) {
                 bTabs.TabPages[bTabs.SelectedIndex].Text = browsers[bTabs.SelectedIndex].Title;
@@ -479,12 +489,16 @@ namespace Interlight {
             // Warning symbol hide
             warningBox.Visible = false;
 
-            // Title "loading" status
-            bTabs.TabPages[bTabs.SelectedIndex].Text = "Navigating...";
+            // Title "loading" status, on the page's own tab
+            int index = Array.IndexOf(browsers, sender);
+            bTabs.TabPages[index].Text = "Navigating...";
 
-            // about:blank is kept out of the address bar, its dropdown and the history.
+            // about:blank is kept out of the address bar, its dropdown and the history. The address
+            // bar shows the selected tab's address only.
             if (e.Url.ToString() != "about:blank") {
-                url.Text = e.Url.ToString();
+                if (index == bTabs.SelectedIndex) {
+                    url.Text = e.Url.ToString();
+                }
                 // Every address is appended, so repeated visits add duplicate dropdown entries.
                 url.Items.Add(e.Url.ToString());
                 try {
@@ -505,7 +519,11 @@ namespace Interlight {
             // loading image (and clear old image)
             Image myImage = Image.FromFile("loading.gif");
             // loading.gif is read from the current working directory on every address change.
+            Image oldImage = favicon.Image;
             favicon.Image = myImage;
+            if (oldImage != null) {
+                oldImage.Dispose();
+            }
         }
 
         void GetCallback(IAsyncResult result) {
@@ -517,15 +535,23 @@ namespace Interlight {
                 // Any failure to fetch or decode the icon leaves the current image, normally the
                 // loading image set in AddressChanged.
                 try {
-                    WebResponse response = request.EndGetResponse(result);
-                    Stream responseStream = response.GetResponseStream();
+                    using (WebResponse response = request.EndGetResponse(result)) {
+                        Stream responseStream = response.GetResponseStream();
 
-                    Image img = Image.FromStream(responseStream);
-                    response.Close();
-                    responseStream.Close();
-                    responseStream.Dispose();
+                        Image img = Image.FromStream(responseStream);
+                        response.Close();
+                        responseStream.Close();
+                        responseStream.Dispose();
 
-                    favicon.Image = img;
+                        // This callback runs on a pool thread, so the image is set on the UI thread.
+                        favicon.BeginInvoke(new Action(() => {
+                            Image oldImage = favicon.Image;
+                            favicon.Image = img;
+                            if (oldImage != null) {
+                                oldImage.Dispose();
+                            }
+                        }));
+                    }
                 }
                 catch { }
             }
@@ -702,7 +728,7 @@ namespace Interlight {
 
         private void OnPrint() {
             try {
-                browsers[bTabs.SelectedIndex].PrintToFile(Environment.ExpandEnvironmentVariables("%HOMEPATH%") + "\\Desktop", PrintConfig.Default);
+                browsers[bTabs.SelectedIndex].PrintToFile(Environment.ExpandEnvironmentVariables("%HOMEDRIVE%%HOMEPATH%") + "\\Desktop", PrintConfig.Default);
             }
             catch {
                 MessageBox.Show("Could not write to desktop!", "Error");
@@ -747,7 +773,10 @@ namespace Interlight {
                 // move throws.
                 isManualSavePage = false;
                 foreach (string file in e.Files) {
-                    File.Move(file, Path.GetDirectoryName(file) + @"\" + saveWebpageFilenameWithoutExtension + ".pdf");
+                    // The save dialog has already asked before a file of that name is replaced.
+                    string target = Path.GetDirectoryName(file) + @"\" + saveWebpageFilenameWithoutExtension + ".pdf";
+                    File.Delete(target);
+                    File.Move(file, target);
                 }
             }
         }
@@ -771,7 +800,17 @@ namespace Interlight {
             // the new "+" page.
             int cIndex = bTabs.TabPages.Count - 1;
             creatingNewWC();
-            browsers[cIndex].Source = new Uri(Interlight.Properties.Settings.Default.homeUrl);
+            try {
+                browsers[cIndex].Source = new Uri(Interlight.Properties.Settings.Default.homeUrl);
+            }
+            catch {
+                try {
+                    browsers[cIndex].Source = new Uri("http://" + Interlight.Properties.Settings.Default.homeUrl);
+                }
+                catch {
+                    MessageBox.Show("Failed to navigate.");
+                }
+            }
         }
 
         private void creatingNewWC() {
@@ -792,7 +831,17 @@ namespace Interlight {
             // Same rule as newTab: the index is taken before the "+" page is appended.
             int cIndex = bTabs.TabPages.Count - 1;
             creatingNewWC();
-            browsers[cIndex].Source = new Uri(url);
+            try {
+                browsers[cIndex].Source = new Uri(url);
+            }
+            catch {
+                try {
+                    browsers[cIndex].Source = new Uri("http://" + url);
+                }
+                catch {
+                    MessageBox.Show("Failed to navigate.");
+                }
+            }
 
         }
 
@@ -823,7 +872,17 @@ namespace Interlight {
             // Two pages means one real tab plus "+". The last tab is never closed; it is sent back
             // to the home page instead.
             if (bTabs.TabPages.Count == 2) {
-                browsers[0].Source = new Uri(Interlight.Properties.Settings.Default.homeUrl);
+                try {
+                    browsers[0].Source = new Uri(Interlight.Properties.Settings.Default.homeUrl);
+                }
+                catch {
+                    try {
+                        browsers[0].Source = new Uri("http://" + Interlight.Properties.Settings.Default.homeUrl);
+                    }
+                    catch {
+                        MessageBox.Show("Failed to navigate.");
+                    }
+                }
                 return;
             }
 

@@ -140,11 +140,13 @@ namespace Interlight.Tests {
 
         /// <summary>
         /// For what opens a modal dialog: it returns at once, and Send then works inside the dialog's loop.
+        /// What it throws is kept for WaitFor, as Mono drops what a posted call throws.
         /// </summary>
         public void Post(Action action) {
             context.Post(_ => {
                 SynchronizationContext.SetSynchronizationContext(context);
-                action();
+                try { action(); }
+                catch (Exception e) { lock (errors) errors.Add(e); }
             }, null);
         }
 

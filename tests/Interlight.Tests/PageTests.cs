@@ -39,14 +39,15 @@ namespace Interlight.Tests {
             using (Ui ui = new Ui()) {
                 Form1 form = OpenPage(ui);
                 SaveFileDialog dialog = form.Get<SaveFileDialog>("sourcesfd");
-                foreach (string name in new[] { "page.html", "page.pdf" }) {
+                // The second .pdf replaces the first, as the dialog has asked.
+                foreach (string name in new[] { "page.html", "page.pdf", "page.pdf" }) {
                     ui.Send(() => {
                         dialog.FileName = Path.Combine(folder, name);
                         form.Call("sfd_FileOk", dialog, new CancelEventArgs());
                     });
+                    ui.WaitFor(() => !Directory.GetFiles(folder, "Interlight_*").Any());
                 }
                 Assert.Equal("<head><title>Page A</title></head><body><p>a</p></body>", File.ReadAllText(Path.Combine(folder, "page.html")).Trim());
-                ui.WaitFor(() => File.Exists(Path.Combine(folder, "page.pdf")));
                 Assert.Equal(new[] { Path.Combine(folder, "page.html"), Path.Combine(folder, "page.pdf") }, Directory.GetFiles(folder).OrderBy(f => f));
             }
         }
@@ -55,10 +56,12 @@ namespace Interlight.Tests {
         public void PrintPutsAPdfOnTheDesktopAndHandsItOn() {
             string home = Folder();
             Directory.CreateDirectory(Path.Combine(home, "Desktop"));
-            Environment.SetEnvironmentVariable("HOMEPATH", home);
+            // As on Windows: the drive, then the path on it.
+            Environment.SetEnvironmentVariable("HOMEDRIVE", Path.GetDirectoryName(home));
+            Environment.SetEnvironmentVariable("HOMEPATH", home.Substring(Path.GetDirectoryName(home).Length));
             using (Ui ui = new Ui()) {
                 Form1 form = OpenPage(ui);
-                ui.Send(() => form.Press("printToolStripMenuItem"));
+                ui.Post(() => form.Press("printToolStripMenuItem"));
                 // There is no printer here: the code's own message says what became of the PDF.
                 Form message = ui.MessageBox("Interlight - Printing", "Error");
                 ui.Send(() => message.Close());

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Interlight.Properties;
@@ -60,6 +62,24 @@ namespace Interlight.Tests {
         public void ClosingWindowsKeepsTheOthersAndTheLastEndsTheProgram() {
             using (Ui ui = new Ui()) {
                 Form1 first = ui.Open();
+                ui.WaitFor(() => first.Tab() == "Home");
+                // A session that can't be made, answered No: the new window closes itself. A file
+                // stands where the session folder would be made.
+                string program = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+                try {
+                    // Made by another program, as Mono's own calls map the backslash in this name;
+                    // the argument's backslash is escaped for Mono's command line.
+                    System.Diagnostics.Process.Start("touch", @"C:\\SessionDataPath").WaitForExit();
+                    ui.Post(() => first.Press("newWindowToolStripMenuItem"));
+                    Form box = ui.MessageBox("Interlight");
+                    ui.Send(() => box.Controls.OfType<Button>().First(b => b.Text == "No").PerformClick());
+                    ui.WaitFor(() => !box.Visible && Application.OpenForms.OfType<Form1>().Count() == 1);
+                }
+                finally {
+                    Environment.CurrentDirectory = program;
+                }
+
                 ui.Send(() => first.Press("newWindowToolStripMenuItem"));
                 Form1 second = ui.Window<Form1>(f => f != first);
                 ui.Send(() => { second.WindowState = FormWindowState.Normal; second.Size = new Size(700, 500); second.Close(); });
