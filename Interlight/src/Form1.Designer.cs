@@ -43,8 +43,8 @@ namespace Interlight {
             this.stopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.homeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.favoritesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.historyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.historyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
             this.newWindowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -92,8 +92,8 @@ namespace Interlight {
             this.stopToolStripMenuItem,
             this.homeToolStripMenuItem,
             this.toolStripMenuItem3,
+            this.favoritesToolStripMenuItem,
             this.historyToolStripMenuItem,
-            this.historyToolStripMenuItem1,
             this.settingsToolStripMenuItem,
             this.toolStripMenuItem5,
             this.newWindowToolStripMenuItem,
@@ -224,21 +224,21 @@ namespace Interlight {
             this.toolStripMenuItem3.Size = new System.Drawing.Size(22, 20);
             this.toolStripMenuItem3.Text = "|";
             // 
+            // favoritesToolStripMenuItem
+            // 
+            this.favoritesToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("favoritesToolStripMenuItem.Image")));
+            this.favoritesToolStripMenuItem.Name = "favoritesToolStripMenuItem";
+            this.favoritesToolStripMenuItem.Size = new System.Drawing.Size(28, 20);
+            this.favoritesToolStripMenuItem.ToolTipText = "Access your favorite sites.";
+            this.favoritesToolStripMenuItem.Click += new System.EventHandler(this.favoritesToolStripMenuItem_Click);
+            // 
             // historyToolStripMenuItem
             // 
             this.historyToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("historyToolStripMenuItem.Image")));
             this.historyToolStripMenuItem.Name = "historyToolStripMenuItem";
             this.historyToolStripMenuItem.Size = new System.Drawing.Size(28, 20);
-            this.historyToolStripMenuItem.ToolTipText = "Access your favorite sites.";
+            this.historyToolStripMenuItem.ToolTipText = "Access your list of visited sites.";
             this.historyToolStripMenuItem.Click += new System.EventHandler(this.historyToolStripMenuItem_Click);
-            // 
-            // historyToolStripMenuItem1
-            // 
-            this.historyToolStripMenuItem1.Image = ((System.Drawing.Image)(resources.GetObject("historyToolStripMenuItem1.Image")));
-            this.historyToolStripMenuItem1.Name = "historyToolStripMenuItem1";
-            this.historyToolStripMenuItem1.Size = new System.Drawing.Size(28, 20);
-            this.historyToolStripMenuItem1.ToolTipText = "Access your list of visited sites.";
-            this.historyToolStripMenuItem1.Click += new System.EventHandler(this.historyToolStripMenuItem1_Click);
             // 
             // settingsToolStripMenuItem
             // 
@@ -408,8 +408,8 @@ namespace Interlight {
         private System.Windows.Forms.ToolStripMenuItem backToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem forwardToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem homeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem favoritesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem historyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem historyToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
         private System.Windows.Forms.ProgressBar pb;
         private System.Windows.Forms.ToolStripMenuItem newWindowToolStripMenuItem;

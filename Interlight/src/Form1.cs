@@ -254,7 +254,7 @@ namespace Interlight {
             this.Opacity = 1;
         }
 
-        private void historyToolStripMenuItem1_Click(object sender, EventArgs e) {
+        private void historyToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
                 var settings = new settings();
                 settings.currentPage(browsers[bTabs.SelectedIndex].Source.ToString());
@@ -308,7 +308,7 @@ namespace Interlight {
             }
         }
 
-        private void historyToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void favoritesToolStripMenuItem_Click(object sender, EventArgs e) {
             try {
                 var settings = new settings();
                 settings.currentPage(browsers[bTabs.SelectedIndex].Source.ToString());

@@ -23,7 +23,7 @@ namespace Interlight.Tests {
                 ui.Send(() => form.Press("homeToolStripMenuItem"));
                 ui.WaitFor(() => form.Tab() == "Home");
 
-                ui.Post(() => form.Press("historyToolStripMenuItem1"));
+                ui.Post(() => form.Press("historyToolStripMenuItem"));
                 settings dialog = ui.Window<settings>();
                 Assert.Equal(2, ui.Send(() => dialog.Get<TabControl>("tabs").SelectedIndex));
                 Choose(ui, dialog, "historyList", "http://site.test/a.html");
@@ -31,7 +31,7 @@ namespace Interlight.Tests {
                 Assert.Equal("NONE", Settings.Default.navigateTo);
 
                 // Closed without a choice: the window stays where it is.
-                ui.Post(() => form.Press("historyToolStripMenuItem1"));
+                ui.Post(() => form.Press("historyToolStripMenuItem"));
                 ui.Send(() => ui.Window<settings>().Close());
                 ui.WaitFor(() => Application.OpenForms.OfType<settings>().Count() == 0);
                 Assert.Equal("http://site.test/a.html", ui.Send(() => form.Browser().Source.ToString()));
@@ -54,7 +54,7 @@ namespace Interlight.Tests {
 
                 ui.Send(() => form.Press("homeToolStripMenuItem"));
                 ui.WaitFor(() => form.Tab() == "Home");
-                ui.Post(() => form.Press("historyToolStripMenuItem"));
+                ui.Post(() => form.Press("favoritesToolStripMenuItem"));
                 settings dialog = ui.Window<settings>();
                 Assert.Equal(3, ui.Send(() => dialog.Get<TabControl>("tabs").SelectedIndex));
                 Choose(ui, dialog, "favoritesList", "http://site.test/a.html");
