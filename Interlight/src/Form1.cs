@@ -390,7 +390,7 @@ namespace Interlight {
             Close();
         }
 
-        private void httpView_ShowCreatedWebView(object sender, ShowCreatedWebViewEventArgs e) {
+        private void Awesomium_Windows_Forms_WebControl_ShowCreatedWebView(object sender, ShowCreatedWebViewEventArgs e) {
             // The popup's target is passed as the start argument, so the new window opens it
             // instead of the home page.
             string[] myArray = { e.TargetURL.ToString() };
@@ -857,7 +857,7 @@ namespace Interlight {
                     browsers[index].LoadingFrameComplete += new FrameEventHandler(Awesomium_Windows_Forms_WebControl_LoadingFrameComplete);
                     browsers[index].LoadingFrame += new LoadingFrameEventHandler(Awesomium_Windows_Forms_WebControl_LoadingFrame);
                     browsers[index].WindowClose += new WindowCloseEventHandler(Awesomium_Windows_Forms_WebControl_WindowClose);
-                    browsers[index].ShowCreatedWebView += new ShowCreatedWebViewEventHandler(httpView_ShowCreatedWebView);
+                    browsers[index].ShowCreatedWebView += new ShowCreatedWebViewEventHandler(Awesomium_Windows_Forms_WebControl_ShowCreatedWebView);
         }
 
 
