@@ -100,9 +100,7 @@ namespace Interlight {
         /// An engine name not in this list leaves the tab where it is.
         /// </summary>
         private void search() {
-            string yourSearch = Interlight.Properties.Settings.Default.searchEngine;
-
-            switch (yourSearch) {
+            switch (Interlight.Properties.Settings.Default.searchEngine) {
                 case "bing":
                     browsers[bTabs.SelectedIndex].Source = new Uri("http://www.bing.com/search?q=" + Uri.EscapeDataString(url.Text));
                     break;
@@ -125,7 +123,6 @@ namespace Interlight {
                     browsers[bTabs.SelectedIndex].Source = new Uri("http://search.naver.com/search.naver?query=" + Uri.EscapeDataString(url.Text));
                     break;
             }
-            return;
         }
 
         private void backToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -362,9 +359,8 @@ namespace Interlight {
 
         private void newWindowToolStripMenuItem_Click(object sender, EventArgs e) {
             // Open Form1
-            string[] myArray = { };
             // With no arguments, the new window loads the popup override or the home page.
-            Form1 _Form1 = new Form1(myArray);
+            Form1 _Form1 = new Form1(new string[] { });
             // The new window has already closed itself when the user declined to close another instance.
             if (!_Form1.IsDisposed) {
                 _Form1.Show();
@@ -393,8 +389,7 @@ namespace Interlight {
         private void Awesomium_Windows_Forms_WebControl_ShowCreatedWebView(object sender, ShowCreatedWebViewEventArgs e) {
             // The popup's target is passed as the start argument, so the new window opens it
             // instead of the home page.
-            string[] myArray = { e.TargetURL.ToString() };
-            Form1 _Form1 = new Form1(myArray);
+            Form1 _Form1 = new Form1(new string[] { e.TargetURL.ToString() });
             if (!_Form1.IsDisposed) {
                 _Form1.Show();
             }
@@ -517,10 +512,9 @@ namespace Interlight {
             }
 
             // loading image (and clear old image)
-            Image myImage = Image.FromFile("loading.gif");
             // loading.gif is read from the current working directory on every address change.
             Image oldImage = favicon.Image;
-            favicon.Image = myImage;
+            favicon.Image = Image.FromFile("loading.gif");
             if (oldImage != null) {
                 oldImage.Dispose();
             }
@@ -609,8 +603,7 @@ namespace Interlight {
 
         private void privateToolStripMenuItem_Click(object sender, EventArgs e) {
             // Open Form1
-            string[] myArray = { "interlight:tinfoil" };
-            Form1 _Form1 = new Form1(myArray);
+            Form1 _Form1 = new Form1(new string[] { "interlight:tinfoil" });
             _Form1.Show();
         }
 
@@ -683,7 +676,7 @@ namespace Interlight {
             sourcesfd.DefaultExt = "html";
             // The file name starts as the page title, and DefaultExt adds ".html" when no
             // extension is typed.
-            sourcesfd.FileName = browsers[bTabs.SelectedIndex].Title.ToString();
+            sourcesfd.FileName = browsers[bTabs.SelectedIndex].Title;
             sourcesfd.ShowDialog();
         }
 
